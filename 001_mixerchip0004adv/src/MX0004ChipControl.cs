@@ -981,7 +981,7 @@ namespace mixerchip0004adv
 
         public bool SetSystemContorlParameter(byte ctrl1, byte ctrl2)
         {
-            byte[] TxCommand = new byte[] { 0x05, 0x11, 0x1B, 0x00, 0x00, 0xCC };
+            byte[] TxCommand = new byte[] { 0x06, 0x11, 0x1B, 0x00, 0x00, 0xCC };
 
             TxCommand[3] = ctrl1;
             TxCommand[4] = ctrl2;

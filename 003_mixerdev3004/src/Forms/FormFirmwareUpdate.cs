@@ -15,7 +15,7 @@ namespace mixerdev3004.Forms
 
             // The dial preview uses the same resource bitmap that the dial update later converts,
             // so the preview matches what is written.
-            Bitmap bmDial = mixerdev3004.Resources.Clock.ClockDial;
+            Bitmap bmDial = global::mixerdev3004.Resources.Clock.ClockDial;
             pictureBoxDialClock.Image = bmDial;
             ClockHands Hands = new ClockHands();
             pictureBoxHandsClock.Image = Hands.bmClockHands;
@@ -102,7 +102,7 @@ namespace mixerdev3004.Forms
             OSD.Palette_MaxSize = 0x41;
             OSD.FlashStartAddress = 0xA30000;
 
-            if (OSD.LoadImage(mixerdev3004.Resources.Clock.ClockDial))
+            if (OSD.LoadImage(global::mixerdev3004.Resources.Clock.ClockDial))
             {
                 FormOSDWriting.ChipCtrl = this.ChipCtrl;
                 FormOSDWriting.OSDFile = OSD;
