@@ -75,6 +75,7 @@ namespace MX3004Tests
                 byte[] ip = { 127, 0, 0, 2, 255, 255, 0, 0, 127, 0, 0, 1, 127, 0, 0, 53, 127, 0, 0, 54 };
                 Assert.True(link.DevCtrl.SetDeviceIPInformation(ip));
                 Assert.True(link.DevCtrl.CMD_EndACKEnable);
+                Assert.True(link.DevCtrl.CheckDeviceExist());
                 Array.Clear(link.DevCtrl.DeviceMask, 0, 4);
                 Assert.True(link.DevCtrl.GetDeviceIPInformation());
                 Assert.Equal(new byte[] { 255, 255, 0, 0 }, link.DevCtrl.DeviceMask);

@@ -196,9 +196,7 @@ namespace mixerchip0004adv
             }
             if (!OpenDevice())
                 return;
-            if (ChipCtrl.SetDeviceIPInformation(IPData))
-                MessageBox.Show("The Ethernet setting is sent to the device.", "Ethernet Setting");
-            else
+            if (!ChipCtrl.SetDeviceIPInformation(IPData))
                 MessageBox.Show("The Ethernet setting couldn't be sent.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 

@@ -145,6 +145,10 @@ namespace jrdconnector
                 {
                     return false;
                 }
+                else if (tcpClient != null)
+                {
+                    tcpClient.Client.Poll(1000, SelectMode.SelectRead);
+                }
                 else
                 {
                     Thread.Sleep(1);
