@@ -15,6 +15,23 @@ namespace MX3004Tests
     public class DialogTests
     {
         [Fact]
+        public void TheShippedApplicationDataIsRead()
+        {
+            BaseDeviceClass.ApplicationData AppData = new BaseDeviceClass.ApplicationData();
+            Assert.True(AppData.ReadApplictionDataFromDataPath());
+            Assert.Equal("MX3004 Firmware Update", AppData.AppName);
+            Assert.Equal(MX3004Device.Device.DefaultFirmwareVersion, AppData.FirmwareVersion);
+            Assert.Equal(16, AppData.AppIcon.Width);
+            Assert.True(File.Exists(AppData.SplashScreenImage));
+            // The update form takes the splash image as Program.cs hands it on.
+            mixerdev3004.Forms.FormFirmwareUpdate form = new mixerdev3004.Forms.FormFirmwareUpdate();
+            Assert.True(form.OSDFileSplashScreen.LoadImage(new Bitmap(AppData.SplashScreenImage)));
+            form.AppData = AppData;
+            form.UpdateApplictionData();
+            Assert.Equal("MX3004 Firmware Update", form.Text);
+        }
+
+        [Fact]
         public void PortSettingAppliesSavesAndOpensTheConnector()
         {
             using (DeviceLink link = new DeviceLink())

@@ -20,7 +20,7 @@ namespace mixerchip0004adv
         public MX0004ChipControl ChipCtrl;
         public ApplicationData AppData;
         public MX0004ChipOSDFile OSDFileSplashScreen;
-        public MX0004ChipOSDFile OSDFileFont;
+        MX0004ChipOSDFile OSDFileFont;
 
         public FormFirmwareUpdate()
         {
