@@ -9,13 +9,13 @@ namespace MX3004Tests
 {
     public class FrameControlTests
     {
-        public static void Mouse(FrameControl control, string action, int x, int y)
+        internal static void Mouse(FrameControl control, string action, int x, int y)
         {
             typeof(Control).GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
-        public static void Drag(FrameControl control, int x, int y, int dx, int dy)
+        internal static void Drag(FrameControl control, int x, int y, int dx, int dy)
         {
             Mouse(control, "OnMouseDown", x, y);
             Mouse(control, "OnMouseMove", x + dx, y + dy);

@@ -80,7 +80,7 @@ namespace MX3004Tests
         }
 
         [Fact]
-        public void ABlockIsSentAgainAfterABusyAnswer()
+        public async System.Threading.Tasks.Task ABlockIsSentAgainAfterABusyAnswer()
         {
             using (DeviceLink link = new DeviceLink())
             {
@@ -103,7 +103,7 @@ namespace MX3004Tests
                 stream.Write(new byte[] { 0xAA }, 0, 1);
                 System.Threading.Thread.Sleep(50);
                 stream.Write(new byte[] { 0x55 }, 0, 1);
-                Assert.True(write.Result);
+                Assert.True(await write);
                 device.Stop();
             }
         }
