@@ -172,8 +172,9 @@ namespace mixerchip0004adv
                 return;
             }
             byte[][] values = { ChipCtrl.DeviceIPAddress, ChipCtrl.DeviceMask, ChipCtrl.DeviceGateway, ChipCtrl.DevicePrimaryDNS, ChipCtrl.DeviceSecondDNS };
+            TextBox[] boxes = IPTextBoxes();
             for (int i = 0; i < values.Length; i++)
-                IPTextBoxes()[i].Text = String.Join(".", Array.ConvertAll(values[i], b => b.ToString()));
+                boxes[i].Text = String.Join(".", Array.ConvertAll(values[i], b => b.ToString()));
         }
 
         private void pictureBoxEthernetSetting_Click(object sender, EventArgs e)

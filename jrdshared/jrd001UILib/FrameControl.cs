@@ -164,7 +164,8 @@ namespace jrd001UILib
             {
                 Frame frame = FrameArray[order[i]];
                 Rectangle rect = ScreenRect(frame);
-                if (FrameFullScreenMode == 0 || frame.TopMost ? rect.Contains(e.Location) : true)
+                // In full screen the window covers the whole panel.
+                if ((FrameFullScreenMode == 0 || frame.TopMost) ? rect.Contains(e.Location) : true)
                 {
                     FocusIndex = order[i];
                     // In full screen the window only takes the focus.
