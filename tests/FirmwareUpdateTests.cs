@@ -51,18 +51,23 @@ namespace MX3004Tests
             IntelHexFile file = new IntelHexFile();
             Assert.Null(file.FileBDSegment);
             string path = Path.GetTempFileName();
+            // A hole inside the program flash is erased flash; a jump past it starts a segment.
             File.WriteAllLines(path, new[] {
                 HexLine(0, 2, new byte[] { 0x10, 0x00 }),
                 HexLine(0x0010, 0, new byte[] { 1, 2, 3 }),
                 HexLine(0x0013, 0, new byte[] { 4 }),
-                HexLine(0x0100, 0, new byte[] { 9 }),
+                HexLine(0x0016, 0, new byte[] { 9 }),
+                HexLine(0, 4, new byte[] { 0x1F, 0xC0 }),
+                HexLine(0x0000, 0, new byte[] { 7 }),
                 HexLine(0, 1, new byte[0]) });
             Assert.True(file.LoadFile(path));
-            Assert.Equal(new uint[] { 0x10010, 0x10100 }, file.FileBDSegmentAddr);
-            Assert.Equal(new byte[] { 1, 2, 3, 4 }, file.FileBDSegment[0]);
-            Assert.Equal(new byte[] { 9 }, file.FileBDSegment[1]);
+            Assert.Equal(new uint[] { 0x10010, 0x1FC00000 }, file.FileBDSegmentAddr);
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 0xFF, 0xFF, 9 }, file.FileBDSegment[0]);
+            Assert.Equal(new byte[] { 7 }, file.FileBDSegment[1]);
 
             File.WriteAllLines(path, new[] { HexLine(0x0010, 0, new byte[] { 1, 2, 3 }).Replace(":03", ":04") });
+            Assert.False(new IntelHexFile().LoadFile(path));
+            File.WriteAllLines(path, new[] { HexLine(0x0010, 0, new byte[] { 1, 2, 3 }).Replace("01", "0G") });
             Assert.False(new IntelHexFile().LoadFile(path));
         }
 

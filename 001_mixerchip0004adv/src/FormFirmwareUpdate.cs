@@ -14,6 +14,7 @@ namespace mixerchip0004adv
         const byte EraseBankNum = 64;
         // OSD flash address of the font image, below the first background slot 0x60000.
         public const UInt32 OSDFontFlashAddress = 0x10000;
+        const string ImageFilter = "Image files (*.bmp;*.png;*.jpg;*.gif)|*.bmp;*.png;*.jpg;*.jpeg;*.gif";
 
         public Panel[] ArrayPenel;
         public RadioButton[] ArrayRadioButton;
@@ -214,6 +215,7 @@ namespace mixerchip0004adv
         private void buttonOSDFontSelect_Click(object sender, EventArgs e)
         {
             OpenFileDialog fDialog = new OpenFileDialog();
+            fDialog.Filter = ImageFilter;
             if (fDialog.ShowDialog() != DialogResult.OK)
                 return;
             MX0004ChipOSDFile OSD = new MX0004ChipOSDFile();
@@ -250,6 +252,7 @@ namespace mixerchip0004adv
         private void buttonSplashSelect_Click(object sender, EventArgs e)
         {
             OpenFileDialog fDialog = new OpenFileDialog();
+            fDialog.Filter = ImageFilter;
             if (fDialog.ShowDialog() != DialogResult.OK)
                 return;
             MX0004ChipOSDFile OSD = NewSplashScreenFile();

@@ -90,6 +90,8 @@ namespace mixerchip0004adv
         /// </summary>
         public string WriteOSDFile()
         {
+            if (OSDFile == null || OSDFile.OSDData == null)
+                return "There is no image to write.";
             UInt32 end = OSDFile.FlashStartAddress + (UInt32)OSDFile.OSDData.Length;
             UInt32 sector = OSDFile.FlashStartAddress & 0xFFFF0000;
 

@@ -8,7 +8,7 @@ namespace mixerchip0004adv
 {
     /// <summary>
     /// The connection dialog: JC_Index 0 is the COM port, 1 Ethernet (Connector.ConnectorSel).
-    /// OK applies the fields to ChipCtrl.Connector, saves its settings and opens it.
+    /// OK applies the fields to ChipCtrl.Connector, opens it and then saves its settings.
     /// </summary>
     public class FormPortSetting : Form
     {
@@ -243,12 +243,12 @@ namespace mixerchip0004adv
             ChipCtrl.Connector.BaudRate = baud;
             ChipCtrl.Connector.IPAddress = textBoxIPAddress.Text;
             ChipCtrl.Connector.IPPortNumber = (int)numericUpDownPortNumber.Value;
-            ChipCtrl.Connector.SaveConnectorDataToDisk();
             if (!ChipCtrl.Connector.ConnectorOpen())
             {
                 MessageBox.Show("The port couldn't open.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
+            ChipCtrl.Connector.SaveConnectorDataToDisk();
             DialogResult = DialogResult.OK;
         }
     }

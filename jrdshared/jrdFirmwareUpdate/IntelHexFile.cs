@@ -1,16 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 
 namespace jrdFirmwareUpdate
 {
     /// <summary>
-    /// An Intel HEX file: records 00 (data), 01 (end), 02 and 04 (extended address). Contiguous
-    /// data is gathered into one segment; FileBDSegmentAddr holds each segment's start address.
-    /// Both arrays stay null until a file is loaded.
+    /// An Intel HEX file: records 00 (data), 01 (end), 02 and 04 (extended address). Data is
+    /// gathered into one segment, a hole inside the program flash filled with 0xFF (erased flash);
+    /// a jump back or past the program flash starts a new segment. FileBDSegmentAddr holds each
+    /// segment's start address. Both arrays stay null until a file is loaded.
     /// </summary>
     public class IntelHexFile
     {
+        // The sub-chip's program flash: 128 KiB, its last command at 0x1F7C0.
+        const UInt32 ProgramFlashSize = 0x20000;
+
         public UInt32[] FileBDSegmentAddr;
         public byte[][] FileBDSegment;
 
@@ -32,7 +37,8 @@ namespace jrdFirmwareUpdate
                 byte sum = 0;
                 for (int i = 0; i < record.Length; i++)
                 {
-                    record[i] = Convert.ToByte(line.Substring(1 + i * 2, 2), 16);
+                    if (!Byte.TryParse(line.Substring(1 + i * 2, 2), NumberStyles.AllowHexSpecifier, null, out record[i]))
+                        return false;
                     sum += record[i];
                 }
                 if (sum != 0 || record.Length != record[0] + 5)
@@ -43,6 +49,11 @@ namespace jrdFirmwareUpdate
                 {
                     case 0x00:
                         UInt32 address = baseAddress + offset;
+                        if (segments.Count > 0 && address > nextAddress && address - addrs[addrs.Count - 1] < ProgramFlashSize)
+                        {
+                            for (; nextAddress < address; nextAddress++)
+                                segments[segments.Count - 1].Add(0xFF);
+                        }
                         if (segments.Count == 0 || address != nextAddress)
                         {
                             addrs.Add(address);

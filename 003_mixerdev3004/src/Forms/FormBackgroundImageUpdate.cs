@@ -70,10 +70,12 @@ namespace mixerdev3004.Forms
             {
                 this.OSDData.Palette_FlashSize = 896;
                 this.OSDData.Palette_MaxSize = 200;
-                // The previous palette is disposed and the base palette cleared, so colours left
-                // from a logo load do not carry into a background image.
+                // The previous palette is disposed, the base palette cleared and the palette range
+                // reset, so colours left from a logo load do not carry into a background image.
                 this.OSDData.SourcePalette.Dispose();
                 this.OSDData.BasePalette=null;
+                this.OSDData.Palette_FlashStartIndex = 0;
+                this.OSDData.Palette_FlashEndIndex = 255;
                 this.OSDData.LoadImage(openFileDialog.FileName);
             }
         }
