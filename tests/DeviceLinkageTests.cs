@@ -93,12 +93,14 @@ namespace MX3004Tests
                 chip.banks = new RegisterData.ChipRegisterBank[] { new RegisterData.ChipRegisterBank() };
                 chip.banks[0].registers = new RegisterData.ChipRegister[] {
                     new RegisterData.ChipRegister { RegisterAddress = 0x10, RegisterSize = 2 },
-                    new RegisterData.ChipRegister { RegisterAddress = 0x12, RegisterSize = 1 } };
+                    new RegisterData.ChipRegister { RegisterAddress = 0x12, RegisterSize = 1 },
+                    new RegisterData.ChipRegister { RegisterAddress = 0x13, RegisterSize = 6 } };
                 ulong data = 0;
                 byte value = 0;
 
                 Assert.True(link.DevCtrl.WriteRegister(ref chip, 0x0010, 2, 0xBEEF));
                 Assert.True(link.DevCtrl.WriteRegister(ref chip, 0x0012, 1, 0x5A));
+                Assert.True(link.DevCtrl.WriteRegister(ref chip, 0x0013, 6, 0x8899AABBCCDDul));
                 chip.banks[0].registers[0].RegisterData = 0;
                 Assert.True(link.DevCtrl.ReadRegister(ref chip, 0x0010, 2, ref data));
                 Assert.Equal(0xBEEFul, data);
@@ -106,6 +108,8 @@ namespace MX3004Tests
                 Assert.True(link.DevCtrl.ReadRegistersChipBank(ref chip, 0));
                 Assert.Equal(0xBEEFul, chip.banks[0].registers[0].RegisterData);
                 Assert.Equal(0x5Aul, chip.banks[0].registers[1].RegisterData);
+                // A register of more than four bytes keeps its high bytes.
+                Assert.Equal(0x8899AABBCCDDul, chip.banks[0].registers[2].RegisterData);
 
                 Assert.True(link.DevCtrl.WriteI2CRegister(0x40, 0x07, 0x99));
                 Assert.True(link.DevCtrl.ReadI2CRegister(0x40, 0x07, ref value));

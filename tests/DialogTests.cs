@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -132,6 +133,40 @@ namespace MX3004Tests
                 Assert.True(link.DevCtrl.SetDeviceFactoryReset());
                 Assert.True(link.DevCtrl.CheckDeviceExist());
                 Assert.Equal(new byte[] { 127, 0, 0, 1 }, link.Device.Info.Skip(14).Take(4).ToArray());
+            }
+        }
+
+        static string ImageFile(string name, params Color[] pixels)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            using (Bitmap bmp = OSDImageTests.Image(pixels))
+                bmp.Save(path, ImageFormat.Png);
+            return path;
+        }
+
+        [Fact]
+        public void TheLogoAndABackgroundImageAreWrittenAndTheDeviceInfoRead()
+        {
+            string logo = ImageFile("MX3004Logo.png", Color.FromArgb(0x12, 0x34, 0x56));
+            string image = ImageFile("MX3004Background.png", Color.Red, Color.Lime);
+            using (DeviceLink link = new DeviceLink())
+            using (DeviceLink.DialogAnswers answers = new DeviceLink.DialogAnswers(logo, image))
+            {
+                FormBackgroundImageUpdate form = new FormBackgroundImageUpdate();
+                form.DevCtrl = link.DevCtrl;
+                DeviceLink.Call(form, "button2_Click", null);
+                Assert.Equal(new byte[] { 0x12, 0x34, 0x56 }, link.Device.OSDFlash.Skip(0xA40000).Take(3).ToArray());
+
+                // After the logo, the background image's palette starts at entry 0 again.
+                DeviceLink.Call(form, "buttonImageSelect_Click", null);
+                DeviceLink.Call(form, "buttonImageUpdate_Click", null);
+                Assert.Equal(new byte[] { 255, 0, 0, 0, 255, 0 }, link.Device.OSDFlash.Skip(0x060000).Take(6).ToArray());
+                Assert.Contains("09 11 81 00 00 02 00 01", link.Log.ToString());
+
+                // The device info read waits for the reply and takes all of it.
+                DeviceLink.Call(form, "button4_Click", null);
+                Assert.Empty(answers.Messages);
+                Assert.Equal(0, link.DevCtrl.Connector.tcpClient.Available);
             }
         }
 

@@ -8,7 +8,7 @@ namespace MX3004Tests
 {
     public class OSDImageTests
     {
-        static Bitmap Image(params Color[] pixels)
+        internal static Bitmap Image(params Color[] pixels)
         {
             Bitmap bmp = new Bitmap(pixels.Length, 1);
             for (int i = 0; i < pixels.Length; i++) bmp.SetPixel(i, 0, pixels[i]);

@@ -156,6 +156,7 @@ namespace mixerchip0004adv
             MyFormPortSetting.ChipCtrl = ChipCtrl;
             MyFormPortSetting.UpdatePortParameter();
             MyFormPortSetting.ShowDialog();
+            MyFormPortSetting.Dispose();
         }
 
         private TextBox[] IPTextBoxes()
@@ -222,7 +223,7 @@ namespace mixerchip0004adv
             OSD.FlashStartAddress = OSDFontFlashAddress;
             if (!OSD.LoadImage(fDialog.FileName))
             {
-                MessageBox.Show("The font image has too many colours.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("The font image couldn't be read, or has too many colours.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             OSDFileFont = OSD;
@@ -242,6 +243,7 @@ namespace mixerchip0004adv
             FormOSDWriting.ChipCtrl = ChipCtrl;
             FormOSDWriting.OSDFile = OSD;
             FormOSDWriting.ShowDialog();
+            FormOSDWriting.Dispose();
         }
 
         private void buttonOSDFontUpdate_Click(object sender, EventArgs e)
@@ -258,7 +260,7 @@ namespace mixerchip0004adv
             MX0004ChipOSDFile OSD = NewSplashScreenFile();
             if (!OSD.LoadImage(fDialog.FileName))
             {
-                MessageBox.Show("The splash image has more than 64 colours.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("The splash image couldn't be read, or has more than 64 colours.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             OSDFileSplashScreen = OSD;

@@ -189,9 +189,9 @@ namespace mixerchip0004adv
                         int addr;
 
                         addr = ChipData.banks[bank].registers[j].RegisterAddress - ChipData.banks[bank].registers[0].RegisterAddress + i;
-                        // Bytes are assembled little-endian. The int shift breaks for sizes above
-                        // 4 because i*8 reaches 32 and the shift wraps.
-                        write = write + (ulong)((RxBuffer[addr]) << (i * 8));
+                        // Bytes are assembled little-endian, shifted as ulong so that sizes up to
+                        // 8 keep every byte.
+                        write = write + ((ulong)RxBuffer[addr] << (i * 8));
                     }
                     switch (ChipData.banks[bank].registers[j].RegisterSize)
                     {
@@ -414,6 +414,7 @@ namespace mixerchip0004adv
                 byte Length;
                 if (!CommandReceive(ref RxBuffer, 1))
                 {
+                    str = DeviceFirmwareVersion;
                     return false;
                 }
                 Length = RxBuffer[0];
@@ -422,6 +423,7 @@ namespace mixerchip0004adv
                 str = "";
                 if (!CommandReceive(ref RxBuffer, Length))
                 {
+                    str = DeviceFirmwareVersion;
                     return false;
                 }
 
@@ -617,16 +619,16 @@ namespace mixerchip0004adv
                     case 3:
                     case 4:
                     case 5:
-                        // Only output 0's cached DisplayMode is updated, whatever output was sent.
-                        // Modes 1–5 show all four windows (low nibble set), while modes 6–7 show
-                        // windows 0 and 1 only.
-                        OutputChannel[0].DisplayMode |= 0x0F;
-                        OutputChannel[0].DisplayMode &= 0x7F;
+                        // The cached DisplayMode of the output sent is updated. Modes 1–5 show
+                        // all four windows (low nibble set), while modes 6–7 show windows 0 and 1
+                        // only.
+                        OutputChannel[output].DisplayMode |= 0x0F;
+                        OutputChannel[output].DisplayMode &= 0x7F;
                         break;
                     case 6:
                     case 7:
-                        OutputChannel[0].DisplayMode &= 0x73;
-                        OutputChannel[0].DisplayMode |= 0x03;
+                        OutputChannel[output].DisplayMode &= 0x73;
+                        OutputChannel[output].DisplayMode |= 0x03;
                         break;
                 }
                 for (win = 0; win < 4; win++)
@@ -1136,10 +1138,10 @@ namespace mixerchip0004adv
 
                 OutputChannel[output].OutputModeIndex = Res;
 
-                newWidth = ResTable.ArrayData[ResTable.GetArrayDataPos(OutputChannel[0].OutputModeIndex)].ActiveWidth;
-                newHeight = ResTable.ArrayData[ResTable.GetArrayDataPos(OutputChannel[0].OutputModeIndex)].ActiveHeight;
-                oldWidth = ResTable.ArrayData[ResTable.GetArrayDataPos(OutputChannel[0].PreOutputModeIndex)].ActiveWidth;
-                oldHeight = ResTable.ArrayData[ResTable.GetArrayDataPos(OutputChannel[0].PreOutputModeIndex)].ActiveHeight;
+                newWidth = ResTable.ArrayData[ResTable.GetArrayDataPos(OutputChannel[output].OutputModeIndex)].ActiveWidth;
+                newHeight = ResTable.ArrayData[ResTable.GetArrayDataPos(OutputChannel[output].OutputModeIndex)].ActiveHeight;
+                oldWidth = ResTable.ArrayData[ResTable.GetArrayDataPos(OutputChannel[output].PreOutputModeIndex)].ActiveWidth;
+                oldHeight = ResTable.ArrayData[ResTable.GetArrayDataPos(OutputChannel[output].PreOutputModeIndex)].ActiveHeight;
 
                 byte index;
                 for (index = 0; index < 4; index++)
@@ -1178,6 +1180,8 @@ namespace mixerchip0004adv
 
             TxCommand[3] = WinIndex;
 
+            // The frame holds 20 characters, at indexes 5–24, as the device keeps them.
+            if (text.Length > 20) text = text.Substring(0, 20);
             TxCommand[4] = (byte)text.Length;
             for (byte i = 0; i < text.Length; i++)
             {
@@ -1202,6 +1206,8 @@ namespace mixerchip0004adv
 
             TxCommand[3] = WinIndex;
 
+            // The frame holds 20 characters, at indexes 5–24, as the device keeps them.
+            if (text.Length > 20) text = text.Substring(0, 20);
             TxCommand[4] = (byte)text.Length;
             for (byte i = 0; i < text.Length; i++)
             {

@@ -24,11 +24,21 @@ namespace mixerchip0004adv
         public UInt32 picture_Width;
         public UInt32 picture_Height;
 
+        /// <summary>
+        /// False, with nothing changed, when the file is not an image.
+        /// </summary>
         public bool LoadImage(string FileName)
         {
-            using (Bitmap bmp = new Bitmap(FileName))
+            try
             {
-                return LoadImage(bmp);
+                using (Bitmap bmp = new Bitmap(FileName))
+                {
+                    return LoadImage(bmp);
+                }
+            }
+            catch (ArgumentException)
+            {
+                return false;
             }
         }
 

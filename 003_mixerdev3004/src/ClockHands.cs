@@ -89,6 +89,14 @@ namespace mixerdev3004
                 int y = (n / 12) * 80;
                 graphics.DrawImage(minuteHands[n - 60], x, y);
             }
+            // The sheet keeps what was drawn, so the graphics and the 90 rotated frames are
+            // released.
+            graphics.Dispose();
+            for (int i = 15; i < 60; i++)
+            {
+                hourHands[i].Dispose();
+                minuteHands[i].Dispose();
+            }
         }
     }
 }

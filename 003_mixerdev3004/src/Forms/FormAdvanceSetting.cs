@@ -103,6 +103,7 @@ namespace mixerdev3004.Forms
             FormBackgroundImageUpdate MyFormBackgroundImageUpdate = new FormBackgroundImageUpdate();
             MyFormBackgroundImageUpdate.DevCtrl = DevCtrl;
             MyFormBackgroundImageUpdate.ShowDialog();
+            MyFormBackgroundImageUpdate.Dispose();
         }
 
         private void buttonClose_Click(object sender, EventArgs e)

@@ -54,7 +54,9 @@ namespace mixerdev3004.Forms
             FormOSDWriting.OSDFile = OSDData;
             // The stored size is sent to the device only after writing finishes with OK. It uses
             // the width and height from the last image loaded into OSDData.
-            if (FormOSDWriting.ShowDialog() == DialogResult.OK)
+            DialogResult result = FormOSDWriting.ShowDialog();
+            FormOSDWriting.Dispose();
+            if (result == DialogResult.OK)
             {
                 if (!GUICommandStart())
                     return;
@@ -76,7 +78,12 @@ namespace mixerdev3004.Forms
                 this.OSDData.BasePalette=null;
                 this.OSDData.Palette_FlashStartIndex = 0;
                 this.OSDData.Palette_FlashEndIndex = 255;
-                this.OSDData.LoadImage(openFileDialog.FileName);
+                // An image that can't be loaded leaves no earlier image behind for the update.
+                if (!this.OSDData.LoadImage(openFileDialog.FileName))
+                {
+                    this.OSDData.OSDData = null;
+                    MessageBox.Show("The image couldn't be loaded.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
             }
         }
 
@@ -119,6 +126,8 @@ namespace mixerdev3004.Forms
                     FormOSDWriting.ShowDialog();
                 }
             }
+            FormOSDWriting.Dispose();
+            fDialog.Dispose();
 
 
         }
@@ -143,12 +152,17 @@ namespace mixerdev3004.Forms
             byte[] Wcmd = {0x04,0x12,0x04,0x1A};
             byte[] Rcmd=new byte[2000];
             byte i = 0;
+            int got = 0;
             DevCtrl.Connector.ConnectorWrite(Wcmd, Wcmd[0]);
             do
             {
-                if ((DevCtrl.Connector.tcpClient.Available >= 1280))
+                // Each of the six polls waits 100 ms first, and the bytes read are gathered until
+                // the receipt ACK, the 1280 bytes and the done ACK have all come.
+                System.Threading.Thread.Sleep(100);
+                if ((DevCtrl.Connector.tcpClient.Available > 0))
                 {
-                    if (DevCtrl.Connector.tcpStream.Read(Rcmd, 0, 1286) == 1286)
+                    got += DevCtrl.Connector.tcpStream.Read(Rcmd, got, 1286 - got);
+                    if (got == 1286)
                         break;
                 } 
                 bool cr = DevCtrl.Connector.tcpStream.CanRead;

@@ -116,6 +116,7 @@ namespace mixerdev3004.Forms
             this.panelOSDClockUpdate.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panelOSDClockUpdate.Controls.Add(this.groupBox3);
             this.panelOSDClockUpdate.Controls.Add(this.groupBox2);
+            this.panelOSDClockUpdate.Controls.Add(this.label10);
             this.panelOSDClockUpdate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelOSDClockUpdate.Location = new System.Drawing.Point(0, 0);
             this.panelOSDClockUpdate.Name = "panelOSDClockUpdate";

@@ -108,6 +108,7 @@ namespace mixerdev3004.Forms
                 FormOSDWriting.OSDFile = OSD;
                 FormOSDWriting.ShowDialog();
             }
+            FormOSDWriting.Dispose();
 
         }
 
@@ -157,6 +158,7 @@ namespace mixerdev3004.Forms
                 FormOSDWriting.OSDFile = OSD;
                 FormOSDWriting.ShowDialog();
             }
+            FormOSDWriting.Dispose();
         }
     }
 }

@@ -328,6 +328,7 @@ namespace mixerdev3004.Forms
 			MyFormPortSetting.ChipCtrl = DevCtrl;
 			MyFormPortSetting.UpdatePortParameter();
 			MyFormPortSetting.ShowDialog();
+			MyFormPortSetting.Dispose();
 		}
 		void toolStripButtonAdvanceSetting_Click(object sender, EventArgs e)
 		{
@@ -335,12 +336,14 @@ namespace mixerdev3004.Forms
 			MyFormAdvanceSetting.DevCtrl = DevCtrl;
 			MyFormAdvanceSetting.UpdateGUIFormDeviceCtrl();
 			MyFormAdvanceSetting.ShowDialog();
+			MyFormAdvanceSetting.Dispose();
         }
 		void toolStripButtonCrop_Click(object sender, EventArgs e)
 		{
 			FormCropFunction MyFormCropFunction = new FormCropFunction();
 			MyFormCropFunction.DevCtrl = DevCtrl;
 			MyFormCropFunction.ShowDialog();
+			MyFormCropFunction.Dispose();
 			 
 		}
 		void toolStripButtonChromaKey_Click(object sender, EventArgs e)
@@ -348,6 +351,7 @@ namespace mixerdev3004.Forms
 			FormChromaKey MyFormChromaKey = new FormChromaKey();
 			MyFormChromaKey.DevCtrl = DevCtrl;
 			MyFormChromaKey.ShowDialog();
+			MyFormChromaKey.Dispose();
 		}
 		
 		void toolStripButtonVersion_Click(object sender, EventArgs e)
@@ -356,6 +360,7 @@ namespace mixerdev3004.Forms
 			MyFormFormSWFWVersion.DevCtrl = DevCtrl;
 			MyFormFormSWFWVersion.UpdateGUIFirmware();
 			MyFormFormSWFWVersion.ShowDialog();
+			MyFormFormSWFWVersion.Dispose();
 		}
 		/// <summary>
 		/// GetFocusFrameIndex is one-based here. Values 1-4 are the windows (index minus one) and 5
