@@ -396,7 +396,7 @@ namespace mixerchip0004adv
             TxCommand[4] = (byte)(tm);
 
 
-            return CommandSend(TxCommand, (byte)TxCommand.Length);
+            return CommandSend(TxCommand, TxCommand.Length);
         }
 
         /// <summary>
@@ -409,7 +409,7 @@ namespace mixerchip0004adv
             byte[] RxBuffer = new byte[15];
 
             DeviceFirmwareVersion = "UnKnown";
-            if (CommandSend(TxCommand, (byte)TxCommand.Length))
+            if (CommandSend(TxCommand, TxCommand.Length))
             {
                 byte Length;
                 if (!CommandReceive(ref RxBuffer, 1))
@@ -452,7 +452,7 @@ namespace mixerchip0004adv
             TxCommand[3] = win;
             TxCommand[4] = InSel;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 WindowChannel[win].InputSel = InSel;
                 return true;
@@ -834,7 +834,7 @@ namespace mixerchip0004adv
             TxCommand[5] = col.G;
             TxCommand[6] = col.B;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 WindowChannel[win].BorderColor = col;
                 return true;
@@ -894,7 +894,7 @@ namespace mixerchip0004adv
             TxCommand[22] = (byte)(param.PixelRight >> 8);
             TxCommand[23] = (byte)(param.PixelRight & 0xFF);
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 WindowChannel[win].WindowCrop.Set(param);
                 return true;
@@ -915,7 +915,7 @@ namespace mixerchip0004adv
             TxCommand[4] = win;
             TxCommand[5] = type;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 byte[] Window = new byte[4];
                 byte win0, win1, winx;
@@ -1008,7 +1008,7 @@ namespace mixerchip0004adv
             TxCommand[4] = WinIndex;
             if (en == true) TxCommand[5] = 1; else TxCommand[5] = 0;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 return true;
             }
@@ -1032,7 +1032,7 @@ namespace mixerchip0004adv
             TxCommand[7] = Time;
             TxCommand[8] = Cycle;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 WindowChannel[WinIndex].BlinkColor = col;
                 WindowChannel[WinIndex].BlinkCycle = Cycle;
@@ -1051,7 +1051,7 @@ namespace mixerchip0004adv
 
             TxCommand[4] = en;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 return true;
             }
@@ -1070,7 +1070,7 @@ namespace mixerchip0004adv
 
             TxCommand[3] = en;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 WindowChannel[0].WIndowOSDEnable = ((en & 0x01) == 0) ? false : true;
                 WindowChannel[1].WIndowOSDEnable = ((en & 0x02) == 0) ? false : true;
@@ -1091,7 +1091,7 @@ namespace mixerchip0004adv
             TxCommand[3] = output;
             TxCommand[4] = ctrl;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 OutputChannel[output].OutputControl = ctrl;
                 return true;
@@ -1233,7 +1233,7 @@ namespace mixerchip0004adv
             TxCommand[4] = param1;
             TxCommand[5] = param2;
 
-            if (CommandExecute(TxCommand, (int)TxCommand.Length))
+            if (CommandExecute(TxCommand, TxCommand.Length))
             {
                 WindowChannel[WinIndex].WIndowOSDEnable = ((param1 & 0x10) == 0) ? false : true;
                 WindowChannel[WinIndex].BorderVisible = ((param1 & 0x01) == 0) ? false : true;
@@ -1302,7 +1302,7 @@ namespace mixerchip0004adv
                 for (byte i = 0; i < 4; i++) DevicePrimaryDNS[i] = RxBuffer[i + 12];
                 for (byte i = 0; i < 4; i++) DeviceSecondDNS[i] = RxBuffer[i + 16];
 
-                Connector.IPAddress = (string)String.Format("{0}.{1}.{2}.{3}",
+                Connector.IPAddress = String.Format("{0}.{1}.{2}.{3}",
                         DeviceIPAddress[0], DeviceIPAddress[1], DeviceIPAddress[2], DeviceIPAddress[3]);
 
                 return true;
@@ -1339,7 +1339,7 @@ namespace mixerchip0004adv
                 for (byte i = 0; i < 4; i++) DevicePrimaryDNS[i] = IPData[12 + i];
                 for (byte i = 0; i < 4; i++) DeviceSecondDNS[i] = IPData[16 + i];
 
-                Connector.IPAddress = (string)String.Format("{0}.{1}.{2}.{3}",
+                Connector.IPAddress = String.Format("{0}.{1}.{2}.{3}",
                         DeviceIPAddress[0], DeviceIPAddress[1], DeviceIPAddress[2], DeviceIPAddress[3]);
                 
                 return true;
@@ -1469,7 +1469,7 @@ namespace mixerchip0004adv
             Command[2] = (byte)(address >> 8);
             Command[3] = (byte)(address >> 16);
             Command[4] = (byte)(address >> 24);
-            Command[5] = (byte)BankNum;
+            Command[5] = BankNum;
             //----------------
             CRC = SubFWCtrl.CalcuteCRCChecksum(Command, 6);
             Command[6] = (byte)(CRC);
@@ -1551,7 +1551,7 @@ namespace mixerchip0004adv
                 SubFWCtrl.WFCommand[Num + i + 6] = 0xFF;
             }
             //----------------
-            CRC = SubFWCtrl.CalcuteCRCChecksum(SubFWCtrl.WFCommand, (uint)(CommandLength + 6));
+            CRC = SubFWCtrl.CalcuteCRCChecksum(SubFWCtrl.WFCommand, CommandLength + 6);
             SubFWCtrl.WFCommand[CommandLength + 6] = (byte)(CRC);
             SubFWCtrl.WFCommand[CommandLength + 7] = (byte)(CRC >> 8);
             // The buffer is trimmed to header + data + CRC before escaping, and escaping may then

@@ -65,7 +65,7 @@ namespace mixerdev3004
 					result[26] = 19;
 			
 				DeviceFirmwareVersion = "";
-				for (UInt32 index = 0; index < (UInt32)result[26]; index++)
+				for (UInt32 index = 0; index < result[26]; index++)
 					DeviceFirmwareVersion += Convert.ToChar(result[27 + index]);
 			
 				ClockCtrl				= result[46];
@@ -203,7 +203,7 @@ namespace mixerdev3004
 			control[5] = (byte)((VStart >> 8) & 0xFF);
 			control[6] = (byte)(VStart & 0xFF);
 			
-			if (CommandExecute(control, (byte)control.Length)) {
+			if (CommandExecute(control, control.Length)) {
 				// The cached fields change only after the device accepts the command, so on
 				// failure they keep their last known values.
 				ClockAnalogHStart = (Int32)HStart;
@@ -226,7 +226,7 @@ namespace mixerdev3004
 			control[5] = (byte)((VStart >> 8) & 0xFF);
 			control[6] = (byte)(VStart & 0xFF);
 			
-			if (CommandExecute(control, (byte)control.Length)) {
+			if (CommandExecute(control, control.Length)) {
 				ClockDigitalHStart = (Int32)HStart;
 				ClockDigitalVStart = (Int32)VStart;
 				
@@ -246,7 +246,7 @@ namespace mixerdev3004
 			control[4] = col.G;
 			control[5] = col.B;
 			
-			if (CommandExecute(control, (byte)control.Length)) {
+			if (CommandExecute(control, control.Length)) {
 				ClockDigitalBackColor = col;
 				
 				return true;
@@ -265,7 +265,7 @@ namespace mixerdev3004
 			control[4] = col.G;
 			control[5] = col.B;
 			
-			if (CommandExecute(control, (byte)control.Length)) {
+			if (CommandExecute(control, control.Length)) {
 				ClockDigitalForeColor = col;
 				
 				return true;
@@ -283,7 +283,7 @@ namespace mixerdev3004
 		
 			control[3] = ctrl;
 			
-			if (CommandExecute(control, (byte)control.Length)) {
+			if (CommandExecute(control, control.Length)) {
 				ClockCtrl = ctrl;
 				
 				return true;

@@ -34,9 +34,9 @@ namespace mixerdev3004.Forms
             // Always four sub-frames, one per window channel; the display data keeps these same
             // objects, so later edits show up on Refresh.
             this.SubFrame = new SubFrame[4];
-            for (byte num = 0; num < 4; num++)
+            for (byte i = 0; i < 4; i++)
             {
-                this.SubFrame[num] = new SubFrame();
+                this.SubFrame[i] = new SubFrame();
             }
             this.SubFrameDataOutput.SetSubFrameData(this.SubFrame);
             this.DisplayOutput.guiDataDoc = this.SubFrameDataOutput;
@@ -73,32 +73,32 @@ namespace mixerdev3004.Forms
             this.groupBoxPreview.SuspendLayout();
             base.SuspendLayout();
             this.labelTip.AutoSize = true;
-            this.labelTip.Font = new Font("Microsoft JhengHei", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x88);
+            this.labelTip.Font = new Font("Microsoft JhengHei", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 136);
             this.labelTip.Location = new Point(8, 250);
             this.labelTip.Name = "labelTip";
-            this.labelTip.Size = new Size(410, 0x13);
+            this.labelTip.Size = new Size(410, 19);
             this.labelTip.TabIndex = 85;
             this.labelTip.Text = "Click the Right Button of Mouse to save Custom Layout";
             this.groupBoxPreview.Controls.Add(this.DisplayOutput);
             this.groupBoxPreview.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.groupBoxPreview.ForeColor = Color.Navy;
-            this.groupBoxPreview.Location = new Point(0x13, 12);
+            this.groupBoxPreview.Location = new Point(19, 12);
             this.groupBoxPreview.Name = "groupBoxPreview";
-            this.groupBoxPreview.Size = new Size(0x185, 0xeb);
-            this.groupBoxPreview.TabIndex = 0x56;
+            this.groupBoxPreview.Size = new Size(389, 235);
+            this.groupBoxPreview.TabIndex = 86;
             this.groupBoxPreview.TabStop = false;
             this.groupBoxPreview.Text = "Layout Preview";
             this.DisplayOutput.BackColor = Color.Black;
-            this.DisplayOutput.Location = new Point(0x13, 0x19);
+            this.DisplayOutput.Location = new Point(19, 25);
             this.DisplayOutput.Margin = new Padding(4);
             this.DisplayOutput.Name = "DisplayOutput";
-            this.DisplayOutput.Size = new Size(0x160, 0xc6);
+            this.DisplayOutput.Size = new Size(352, 198);
             this.DisplayOutput.TabIndex = 2;
             this.timer1.Interval = 15;
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.Silver;
-            base.ClientSize = new Size(430, 0x116);
+            base.ClientSize = new Size(430, 278);
             base.ControlBox = false;
             base.Controls.Add(this.groupBoxPreview);
             base.Controls.Add(this.labelTip);
@@ -168,10 +168,9 @@ namespace mixerdev3004.Forms
                 // Bits 0-3 of OutDisplayMode[0] are the visibility flags of windows 0-3.
                 layer.Visible = ((base.DevCtrl.CustomLayout[index].OutDisplayMode[0] >> i) & 1) != 0;
                 // OutOverlayWindow[0] packs four 2-bit window numbers, highest pair first: layer i
-                // takes bits (7-2i, 6-2i). E.g. 0x1B gives layers 0,1,2,3 = windows 0,1,2,3
-                // reversed as 3,2,1,0 read from 0x1B = 00 01 10 11 → layer0=0, layer1=1, layer2=2,
-                // layer3=3.
-                this.SubFrameDataOutput.WinLayer[i] = this.SubFrameDataOutput.WinSizePosData[(int)((byte)((base.DevCtrl.CustomLayout[index].OutOverlayWindow[0] >> (6 - (i * 2))) & 3))];
+                // takes bits (7-2i, 6-2i). E.g. 0x1B = 00 01 10 11 gives layers 0-3 = windows
+                // 0, 1, 2, 3.
+                this.SubFrameDataOutput.WinLayer[i] = this.SubFrameDataOutput.WinSizePosData[(base.DevCtrl.CustomLayout[index].OutOverlayWindow[0] >> (6 - (i * 2))) & 3];
             }
             this.DisplayOutput.Refresh();
         }
@@ -182,7 +181,7 @@ namespace mixerdev3004.Forms
         /// </summary>
         public void UpdatetDisplayOutputDefaul(byte mode, byte focus)
         {
-            System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle();
+            Rectangle rectangle = new Rectangle();
             this.labelTip.Visible = false;
             for (byte i = 0; i < 4; i++)
             {
@@ -393,7 +392,7 @@ namespace mixerdev3004.Forms
                 layer.Visible = ((visibleMask >> i) & 1) != 0;
                 // 0xE4 is binary 11 10 01 00, so layer i maps to window i: the default stacking
                 // order.
-                this.SubFrameDataOutput.WinLayer[i] = this.SubFrameDataOutput.WinSizePosData[(int)((byte)((0xe4 >> (6 - (i * 2))) & 3))];
+                this.SubFrameDataOutput.WinLayer[i] = this.SubFrameDataOutput.WinSizePosData[(0xe4 >> (6 - (i * 2))) & 3];
             }
             this.DisplayOutput.Refresh();
         }

@@ -191,7 +191,7 @@ namespace mixerdev3004.Forms
 			if((DevCtrl.OutputChannel[0].DisplayMode&128)==0)PAPCtrlOutput.frameControl.FrameFullScreenMode = 0;
 				else PAPCtrlOutput.frameControl.FrameFullScreenMode = (byte)(((DevCtrl.OutputChannel[0].DisplayMode&48)>>4)+1);
 			for(i=0;i<4;i++){
-				PAPCtrlOutput.SetFrameControlSubFrameSizePos(i, (uint)DevCtrl.PAPLayout.WinHStart[i],(uint) DevCtrl.PAPLayout.WinVStart[i],(uint) DevCtrl.PAPLayout.WinWidth[i],(uint) DevCtrl.PAPLayout.WinHeight[i]);
+				PAPCtrlOutput.SetFrameControlSubFrameSizePos(i, DevCtrl.PAPLayout.WinHStart[i], DevCtrl.PAPLayout.WinVStart[i], DevCtrl.PAPLayout.WinWidth[i], DevCtrl.PAPLayout.WinHeight[i]);
 				PAPCtrlOutput.frameControl.SetSubFrameArrayFrameColor(i,DevCtrl.WindowChannel[i].BorderColor);
 				PAPCtrlOutput.frameControl.FrameArray[i].Visible = (DevCtrl.OutputChannel[0].DisplayMode&( 1<<i))==0?false:true;
 				// Each window's draw layer comes from a 2-bit field of OverlayMode. Layer 0 uses
@@ -201,14 +201,14 @@ namespace mixerdev3004.Forms
 				PAPCtrlOutput.frameControl.FrameLayer[i] = PAPCtrlOutput.frameControl.FrameArray[(DevCtrl.OutputChannel[0].OverlayMode>>(6-2*i))&3];
 				// Only the low two bits of InputSel pick the input, which keeps the index inside
 				// the four combo entries.
-				ArrayComboBoxInput[i].SelectedIndex = ((int)DevCtrl.WindowChannel[i].InputSel)&0x03;
+				ArrayComboBoxInput[i].SelectedIndex = DevCtrl.WindowChannel[i].InputSel&0x03;
 				ArrayRadioButtonWindow[i].BackColor = DevCtrl.WindowChannel[i].BorderColor;
 			}
 			TSB_WIN1Output1.BackColor =DevCtrl.WindowChannel[0].BorderColor;TSB_WIN2Output1.BackColor = DevCtrl.WindowChannel[1].BorderColor;
 			TSB_WIN3Output1.BackColor = DevCtrl.WindowChannel[2].BorderColor;TSB_WIN4Output1.BackColor = DevCtrl.WindowChannel[3].BorderColor;
 			
-			PAPCtrlOutput.SetFrameControlSubFrameSizePos(4, DevCtrl.ClockDigitalHStart, DevCtrl.ClockDigitalVStart,(uint) 383, (uint)63);
-			PAPCtrlOutput.SetFrameControlSubFrameSizePos(5, DevCtrl.ClockAnalogHStart, DevCtrl.ClockAnalogVStart,(uint) 200, (uint)200);
+			PAPCtrlOutput.SetFrameControlSubFrameSizePos(4, DevCtrl.ClockDigitalHStart, DevCtrl.ClockDigitalVStart,383,63);
+			PAPCtrlOutput.SetFrameControlSubFrameSizePos(5, DevCtrl.ClockAnalogHStart, DevCtrl.ClockAnalogVStart,200,200);
 			PAPCtrlOutput.frameControl.FrameArray[4].Visible = ((DevCtrl.ClockCtrl&2) == 0)? false:true;
 			PAPCtrlOutput.frameControl.FrameArray[5].Visible = ((DevCtrl.ClockCtrl&1) == 0)?false:true;
 			// The background combo keeps index 0 for "disabled". Picture n sits at index n+1, read

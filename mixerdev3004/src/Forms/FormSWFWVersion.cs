@@ -48,25 +48,25 @@ namespace mixerdev3004.Forms
             base.SuspendLayout();
             this.groupBox2.Controls.Add(this.label_FWDevVersionString);
             this.groupBox2.Controls.Add(this.label_FWDevVersion);
-            this.groupBox2.Location = new Point(0x10, 0xad);
+            this.groupBox2.Location = new Point(16, 173);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new Size(0x13c, 0x30);
+            this.groupBox2.Size = new Size(316, 48);
             this.groupBox2.TabIndex = 12;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Status";
-            this.label_FWDevVersionString.Font = new Font("PMingLiU", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.label_FWDevVersionString.Font = new Font("PMingLiU", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 136);
             this.label_FWDevVersionString.ForeColor = Color.Blue;
-            this.label_FWDevVersionString.Location = new Point(15, 0x12);
+            this.label_FWDevVersionString.Location = new Point(15, 18);
             this.label_FWDevVersionString.Name = "label_FWDevVersionString";
-            this.label_FWDevVersionString.Size = new Size(0xb3, 15);
+            this.label_FWDevVersionString.Size = new Size(179, 15);
             this.label_FWDevVersionString.TabIndex = 5;
             this.label_FWDevVersionString.Text = "Firmware Device Version: ";
             this.label_FWDevVersionString.TextAlign = ContentAlignment.MiddleLeft;
-            this.label_FWDevVersion.Font = new Font("PMingLiU", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x88);
+            this.label_FWDevVersion.Font = new Font("PMingLiU", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 136);
             this.label_FWDevVersion.ForeColor = Color.Blue;
-            this.label_FWDevVersion.Location = new Point(200, 0x12);
+            this.label_FWDevVersion.Location = new Point(200, 18);
             this.label_FWDevVersion.Name = "label_FWDevVersion";
-            this.label_FWDevVersion.Size = new Size(0x49, 15);
+            this.label_FWDevVersion.Size = new Size(73, 15);
             this.label_FWDevVersion.TabIndex = 6;
             this.label_FWDevVersion.Text = "V1.0";
             this.label_FWDevVersion.TextAlign = ContentAlignment.MiddleRight;
@@ -74,50 +74,50 @@ namespace mixerdev3004.Forms
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Controls.Add(this.label_SWVersion);
             this.groupBox1.Controls.Add(this.label_FWFileVersion);
-            this.groupBox1.Location = new Point(15, 0x3f);
+            this.groupBox1.Location = new Point(15, 63);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0x13c, 0x58);
+            this.groupBox1.Size = new Size(316, 88);
             this.groupBox1.TabIndex = 11;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Version ";
-            this.label1.Font = new Font("PMingLiU", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0x88);
-            this.label1.Location = new Point(15, 0x16);
+            this.label1.Font = new Font("PMingLiU", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 136);
+            this.label1.Location = new Point(15, 22);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0xb3, 0x17);
+            this.label1.Size = new Size(179, 23);
             this.label1.TabIndex = 0;
             this.label1.Text = "Software Version: ";
             this.label1.TextAlign = ContentAlignment.MiddleLeft;
-            this.label2.Font = new Font("PMingLiU", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0x88);
-            this.label2.Location = new Point(15, 0x30);
+            this.label2.Font = new Font("PMingLiU", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 136);
+            this.label2.Location = new Point(15, 48);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0xb3, 0x17);
+            this.label2.Size = new Size(179, 23);
             this.label2.TabIndex = 1;
             this.label2.Text = "Firmware Correct Version: ";
             this.label2.TextAlign = ContentAlignment.MiddleLeft;
-            this.label_SWVersion.Font = new Font("PMingLiU", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x88);
-            this.label_SWVersion.Location = new Point(200, 0x1a);
+            this.label_SWVersion.Font = new Font("PMingLiU", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 136);
+            this.label_SWVersion.Location = new Point(200, 26);
             this.label_SWVersion.Name = "label_SWVersion";
-            this.label_SWVersion.Size = new Size(0x49, 15);
+            this.label_SWVersion.Size = new Size(73, 15);
             this.label_SWVersion.TabIndex = 3;
             this.label_SWVersion.Text = "V1.0";
             this.label_SWVersion.TextAlign = ContentAlignment.TopRight;
-            this.label_FWFileVersion.Font = new Font("PMingLiU", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x88);
-            this.label_FWFileVersion.Location = new Point(200, 0x34);
+            this.label_FWFileVersion.Font = new Font("PMingLiU", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 136);
+            this.label_FWFileVersion.Location = new Point(200, 52);
             this.label_FWFileVersion.Name = "label_FWFileVersion";
-            this.label_FWFileVersion.Size = new Size(0x49, 15);
+            this.label_FWFileVersion.Size = new Size(73, 15);
             this.label_FWFileVersion.TabIndex = 4;
             this.label_FWFileVersion.Text = "V1.0";
             this.label_FWFileVersion.TextAlign = ContentAlignment.MiddleRight;
-            this.label7.Font = new Font("PMingLiU", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.label7.Font = new Font("PMingLiU", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 136);
             this.label7.ForeColor = Color.Blue;
-            this.label7.Location = new Point(15, 0x10);
+            this.label7.Location = new Point(15, 16);
             this.label7.Name = "label7";
-            this.label7.Size = new Size(0x13c, 60);
+            this.label7.Size = new Size(316, 60);
             this.label7.TabIndex = 10;
             this.label7.Text = "When the current version is not same with correct version. Please update the firmware for the software fine operation.";
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x15b, 0xec);
+            base.ClientSize = new Size(347, 236);
             base.Controls.Add(this.groupBox2);
             base.Controls.Add(this.groupBox1);
             base.Controls.Add(this.label7);
@@ -147,8 +147,8 @@ namespace mixerdev3004.Forms
                 this.label_FWFileVersion.Text = DevCtrl.AppData.FirmwareVersion;
                 this.label_SWVersion.Text = DevCtrl.AppData.AppVersion;
             }
-            // Ordinal-insensitive? No: string.Compare is culture-sensitive and case-sensitive
-            // here, so "V1.0" and "v1.0" count as a mismatch.
+            // string.Compare is culture-sensitive and case-sensitive here, so "V1.0" and "v1.0"
+            // count as a mismatch.
             if (string.Compare(this.label_FWDevVersion.Text, this.label_FWFileVersion.Text) == 0)
             {
                 // Both the caption and the value are recoloured so the whole status line turns
