@@ -1808,9 +1808,8 @@ namespace mixerchip0004adv
             byte[] TxCommand = new byte[] { 0x05, 0x00, 0x09, 0x01, 0xCC };
             byte[] Res = new byte[1] { 0 };
 
-            bool R = CommandExecute(TxCommand, TxCommand.Length, ref Res);
             //---- 
-            if (R == true)
+            if (CommandExecute(TxCommand, TxCommand.Length, ref Res))
             {
                 ans = Res[0];
                 return true;
@@ -2069,8 +2068,7 @@ namespace mixerchip0004adv
             if (YEnd == YArray) { h = (int)(WinHeight - sy); } else { h = (int)((YEnd - YStart + 1) * (WinHeight / YArray)); }
 
 
-            Rectangle Layout = new Rectangle(sx, sy, w, h);
-            return Layout;
+            return new Rectangle(sx, sy, w, h);
         }
 
         //===================================

@@ -12,7 +12,7 @@ namespace mixerdev3004
 
         public ClockHands()
         {
-            this.bmClockHands = new Bitmap(0x400, 800);
+            this.bmClockHands = new Bitmap(1024, 800);
             // Only frames 0-14 come from resources; the rest are derived by rotation, so each
             // resource covers one quarter turn.
             Bitmap[] hourHands = new Bitmap[60];
@@ -58,14 +58,14 @@ namespace mixerdev3004
                 minuteHands[i] = new Bitmap(minuteHands[i - 15]);
                 minuteHands[i].RotateFlip(RotateFlipType.Rotate90FlipNone);
             }
-            for (int j = 30; j < 0x2d; j++)
+            for (int j = 30; j < 45; j++)
             {
                 hourHands[j] = new Bitmap(hourHands[j - 15]);
                 hourHands[j].RotateFlip(RotateFlipType.Rotate90FlipNone);
                 minuteHands[j] = new Bitmap(minuteHands[j - 15]);
                 minuteHands[j].RotateFlip(RotateFlipType.Rotate90FlipNone);
             }
-            for (int k = 0x2d; k < 60; k++)
+            for (int k = 45; k < 60; k++)
             {
                 hourHands[k] = new Bitmap(hourHands[k - 15]);
                 hourHands[k].RotateFlip(RotateFlipType.Rotate90FlipNone);

@@ -24,9 +24,9 @@ namespace mixerdev3004
 
 		public bool GetDeviceInfoAll()
 		{	
-			// Request frame: the first byte holds the frame length (4) and the last byte is 204;
+			// Request frame: the first byte holds the frame length and the last byte the checksum;
 			// the reply is read into a 1280-byte buffer covering offsets up to 256 * 3 + 463.
-			byte[] control = new Byte [4] { 4, 18, 4, 204 };
+			byte[] control = new Byte [4] { 0x04, 0x12, 0x04, 0xCC };
 			byte[] result = new Byte [1280];
 	
 			if (CommandExecute(control, control.Length, ref result)) {
@@ -193,10 +193,10 @@ namespace mixerdev3004
 		
 		public bool SetClockAnalogPosition(UInt32 HStart, UInt32 VStart)
 		{
-			// Clock command frame: length byte, 32, sub-command, payload, 204. Sub-command 1 sets
+			// Clock command frame: length byte, 0x20, sub-command, payload, checksum. Sub-command 1 sets
 			// the analog position; bytes 3..6 hold HStart and VStart big-endian, so only the low
 			// 16 bits of each are sent.
-			byte[] control = new Byte [8] { 8, 32, 1, 0, 0, 1, 1, 204 };
+			byte[] control = new Byte [8] { 0x08, 0x20, 0x01, 0x00, 0x00, 0x01, 0x01, 0xCC };
 		
 			control[3] = (byte)((HStart >> 8) & 0xFF);
 			control[4] = (byte)(HStart & 0xFF);
@@ -219,7 +219,7 @@ namespace mixerdev3004
 		public bool SetClockDigitalPosition(UInt32 HStart, UInt32 VStart)
 		{
 			// Sub-command 2 uses the same layout for the digital clock position.
-			byte[] control = new Byte [8] { 8, 32, 2, 0, 0, 1, 1, 204 };
+			byte[] control = new Byte [8] { 0x08, 0x20, 0x02, 0x00, 0x00, 0x01, 0x01, 0xCC };
 		
 			control[3] = (byte)((HStart >> 8) & 0xFF);
 			control[4] = (byte)(HStart & 0xFF);
@@ -240,7 +240,7 @@ namespace mixerdev3004
 		public bool SetClockDigitalBackColor(System.Drawing.Color col)
 		{
 			// Sub-command 3 sends the background colour as R, G, B; alpha is not sent.
-			byte[] control = new Byte [7] { 7, 32, 3, 0, 0, 0, 204 };
+			byte[] control = new Byte [7] { 0x07, 0x20, 0x03, 0x00, 0x00, 0x00, 0xCC };
 		
 			control[3] = col.R;
 			control[4] = col.G;
@@ -259,7 +259,7 @@ namespace mixerdev3004
 		public bool SetClockDigitalForeColor(System.Drawing.Color col)
 		{
 			// Sub-command 4 sends the foreground colour in the same R, G, B layout.
-			byte[] control = new Byte [7] { 7, 32, 4, 0, 0, 0, 204 };
+			byte[] control = new Byte [7] { 0x07, 0x20, 0x04, 0x00, 0x00, 0x00, 0xCC };
 		
 			control[3] = col.R;
 			control[4] = col.G;
@@ -279,7 +279,7 @@ namespace mixerdev3004
 		{
 			// Sub-command 0 writes the raw clock control byte; its bit meanings are held by the
 			// device.
-			byte[] control = new Byte [5] { 5, 32, 0, 0, 204 };
+			byte[] control = new Byte [5] { 0x05, 0x20, 0x00, 0x00, 0xCC };
 		
 			control[3] = ctrl;
 			

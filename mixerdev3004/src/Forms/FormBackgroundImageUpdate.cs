@@ -31,22 +31,22 @@ namespace mixerdev3004.Forms
             // are 0x240000 apart: 0x60000, 0x2A0000, 0x4E0000 and 0x720000.
             if (this.radioButtonBKGImage1.Checked)
             {
-                this.OSDData.FlashStartAddress = 393216;
+                this.OSDData.FlashStartAddress = 0x060000;
                 Index = 0x00;
             }
             else if (this.radioButtonBKGImage2.Checked)
             {
-                this.OSDData.FlashStartAddress = 2752512;
+                this.OSDData.FlashStartAddress = 0x2A0000;
                 Index = 0x01;
             }
             else if (this.radioButtonBKGImage3.Checked)
             {
-                this.OSDData.FlashStartAddress = 5111808;
+                this.OSDData.FlashStartAddress = 0x4E0000;
                 Index = 0x02;
             }
             else if (this.radioButtonBKGImage4.Checked)
             {
-                this.OSDData.FlashStartAddress = 7471104;
+                this.OSDData.FlashStartAddress = 0x720000;
                 Index = 0x03;
             }
 
@@ -165,8 +165,6 @@ namespace mixerdev3004.Forms
                     if (got == 1286)
                         break;
                 } 
-                bool cr = DevCtrl.Connector.tcpStream.CanRead;
-                bool da = DevCtrl.Connector.tcpStream.DataAvailable;
                 i++;
             } while (i<6);
 

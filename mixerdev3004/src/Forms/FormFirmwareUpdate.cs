@@ -15,8 +15,7 @@ namespace mixerdev3004.Forms
 
             // The dial preview uses the same resource bitmap that the dial update later converts,
             // so the preview matches what is written.
-            Bitmap bmDial = global::mixerdev3004.Resources.Clock.ClockDial;
-            pictureBoxDialClock.Image = bmDial;
+            pictureBoxDialClock.Image = global::mixerdev3004.Resources.Clock.ClockDial;
             ClockHands Hands = new ClockHands();
             pictureBoxHandsClock.Image = Hands.bmClockHands;
             // Both arrays grow by one together so that the same index picks a panel and its radio
