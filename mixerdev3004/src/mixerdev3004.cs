@@ -193,9 +193,9 @@ namespace mixerdev3004
 		
 		public bool SetClockAnalogPosition(UInt32 HStart, UInt32 VStart)
 		{
-			// Clock command frame: length byte, 0x20, sub-command, payload, checksum. Sub-command 1 sets
-			// the analog position; bytes 3..6 hold HStart and VStart big-endian, so only the low
-			// 16 bits of each are sent.
+			// Clock command frame: length byte, 0x20, sub-command, payload, checksum. Sub-command 1
+			// sets the analog position; bytes 3..6 hold HStart and VStart big-endian, so only the
+			// low 16 bits of each are sent.
 			byte[] control = new Byte [8] { 0x08, 0x20, 0x01, 0x00, 0x00, 0x01, 0x01, 0xCC };
 		
 			control[3] = (byte)((HStart >> 8) & 0xFF);
